@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 /// <summary>
 /// Reports patch progress to the launcher window; every callback returns true so patching
 /// continues.

@@ -1,8 +1,4 @@
 using System;
-using System.Reflection;
-using System.Runtime.Remoting;
-using System.Threading;
-using System.Resources;
 using System.Windows.Forms;
 
 class Module
