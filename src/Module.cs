@@ -13,11 +13,10 @@ class Module
     }
 
     static public int WinMain(System.IntPtr hInstance, System.IntPtr hPrevInstance, string lpCmdLine, int nCmdShow)
-{
-    Application.Run(new Launcher.Form1());
-    
-    // Always returns zero, whatever the form did.
-    int result = default(int);
-    return result;
-}
+    {
+        Application.Run(new Launcher.Form1());
+
+        // Always returns zero, whatever the form did.
+        return 0;
+    }
 }
